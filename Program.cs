@@ -13,7 +13,7 @@ public class Program
 	public Peek peek;
 	public Crouch crouch;
 	public int frame;
-	public bool above;
+	bool above;
 
 	public Program (){
 		body.AddComponent<CapsuleCollider> ().height = 2;
