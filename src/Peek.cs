@@ -26,9 +26,8 @@ public class Peek : MonoBehaviour
        /// frame late.
        /// </summary>
        public virtual void  Update (){
-        	float tempCamPos =	Mathf.SmoothDamp (cam.transform.localPosition.x, nextPos, ref dampVelocity, peekSmoothness);
         	Vector3 camPos = cam.transform.localPosition;
-        	camPos.x = tempCamPos;
+        	camPos.x = Mathf.SmoothDamp (cam.transform.localPosition.x, nextPos, ref dampVelocity, peekSmoothness);
         	cam.transform.localPosition = camPos;
 
 			// E wins when both keys are held; releasing both recentres to 0.
